@@ -1,0 +1,98 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+using System;
+using System.Collections.Generic;
+
+namespace SqlWeb.Data
+{
+	internal class FlagConverter<T> : JsonConverter where T : struct, IConvertible
+	{
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            dynamic f = default(T);
+            if (reader.TokenType != JsonToken.Null)
+            {
+                if (reader.TokenType == JsonToken.StartArray)
+                {
+                    List<object> list = JToken.Load(reader).ToObject<List<object>>();
+                    foreach (object flag in list)
+                    {
+                        T t;
+                        if (!Enum.TryParse<T>(flag.ToString(), true, out t))
+                            throw new ArgumentException($"Unknown flag: {flag}");
+                        f |= t;
+                    }
+                }
+                else
+                {
+                    JValue value = new JValue(reader.Value);
+                    switch (reader.TokenType)
+                    {
+                        case JsonToken.String:
+                        case JsonToken.Integer:
+                            T t;
+                            if (!Enum.TryParse<T>(value.ToString(), true, out t))
+                                throw new ArgumentException($"Unknown flag: {value}");
+                            f = t;
+                            break;
+                        default:
+                            throw new JsonReaderException($"Unable to convert {reader.TokenType.ToString()} to {typeof(T).ToString()}");
+                    }
+                }
+            }
+            return f;
+        }
+
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            Type t = value.GetType();
+            if (t == typeof(T) && t.IsEnum)
+            {
+                Type underlying = t.GetEnumUnderlyingType();
+                Array theEnums = Enum.GetValues(t);
+                dynamic sum = Convert.ChangeType(value, underlying);
+
+                writer.WriteStartArray();
+                foreach (dynamic e in theEnums)
+                {
+                    dynamic i = Convert.ChangeType(e, underlying);
+                    if ((sum & i) == i)
+                    {
+                        sum -= i;
+                        writer.WriteValue(Enum.GetName(t, e));
+                    }
+                }
+                writer.WriteEndArray();
+            }
+        }
+
+        #region Public properties
+
+        public override bool CanRead
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        public override bool CanWrite
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        #endregion Public properties
+		
+		#region Public methods
+		
+		public override bool CanConvert(Type objectType)
+		{
+			return (objectType == typeof(T));
+		}
+		#endregion public methods
+	}
+}

@@ -1,0 +1,7 @@
+namespace LocationSpecies.Domain
+{
+    public class TreeBuildingCover : Entity
+    {
+        public virtual int PercentCover { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace LocationSpecies.Domain
+{
+    /// <summary>
+    /// Represents a class of wire types
+    /// </summary>
+    public class WireConflict : Lookup
+    {
+    }
+}

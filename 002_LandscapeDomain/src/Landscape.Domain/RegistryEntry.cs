@@ -1,0 +1,16 @@
+namespace LocationSpecies.Domain
+{
+    public class RegistryEntry : Entity
+    {
+        public virtual string Description
+        {
+            get; set;
+        }
+
+        public virtual string Value
+        {
+            get; set;
+        }
+
+    }
+}

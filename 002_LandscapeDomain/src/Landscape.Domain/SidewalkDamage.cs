@@ -1,0 +1,11 @@
+using System.Linq;
+
+namespace LocationSpecies.Domain
+{
+    public class SidewalkDamage : Lookup
+    {
+        public SidewalkDamage()
+        {
+        }
+    }
+}

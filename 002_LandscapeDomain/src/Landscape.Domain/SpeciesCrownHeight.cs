@@ -1,0 +1,9 @@
+namespace LocationSpecies.Domain
+{
+    public class SpeciesCrownHeight : SpeciesDimension
+    {
+        public SpeciesCrownHeight()
+        {
+        }
+    }
+}

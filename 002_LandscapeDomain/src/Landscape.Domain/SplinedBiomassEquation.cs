@@ -1,0 +1,9 @@
+namespace LocationSpecies.Domain
+{
+    public class SplinedBiomassEquation : ASplinedBiomassEquation
+    {
+        public SplinedBiomassEquation()
+        {
+        }
+    }
+}

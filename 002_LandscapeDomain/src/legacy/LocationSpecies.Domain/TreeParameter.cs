@@ -1,0 +1,8 @@
+namespace LocationSpecies.Domain
+{
+    public enum TreeParameter
+    {
+        CrownHeight = 1,
+        CrownWidth = 2
+    }
+}
