@@ -200,7 +200,7 @@ namespace LocationSpecies.Domain
         public virtual bool IsPalm()
         {
             Species species = this;
-            if (species.GrowthForm == GrowthForm.Palm)
+            if (species.GrowthForm == LocationSpecies.Domain.GrowthForm.Palm)
                 return true;
 
             while (species != null)
