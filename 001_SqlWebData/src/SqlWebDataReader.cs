@@ -187,7 +187,7 @@ namespace SqlWeb.Data
             int copyLength = Math.Min(values.Length, _result.meta.Count);
             for (int i = 0; i < copyLength; i++)
             {
-                values[i] = CurrentRow[i];
+                values[i] = this[i];
             }
             return copyLength;
         }

@@ -18,7 +18,7 @@ namespace SqlWeb.Data
                     case "SHORT":
                         return Convert.ToInt32(value);
                     case "LONG":
-                        return Convert.ToUInt32(value);
+                        return Convert.ToInt64(value);
                     case "FLOAT":
                         return Convert.ToSingle(value);
                     case "DOUBLE":

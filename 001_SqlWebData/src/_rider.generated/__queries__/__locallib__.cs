@@ -7,6 +7,6 @@ namespace SqlWeb.Data
     [Newtonsoft.Json.JsonConverter(typeof(FlagConverter<SqlMetaFlags>))]
     public enum SqlMetaFlags
     {
-        not_null, primary_key, unique_key, multiple_key, blob
+        not_null = 1, primary_key = 2, unique_key = 4, multiple_key = 8, blob = 16
     }
 }
