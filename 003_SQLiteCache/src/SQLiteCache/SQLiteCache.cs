@@ -272,6 +272,7 @@ namespace SQLiteCache
 			try
 			{
 				cmd.ExecuteNonQuery();
+				_cache.Clear();
 			}
 			catch (SQLiteException ex)
 			{
@@ -964,6 +965,7 @@ namespace SQLiteCache
 			try
 			{
 				cmd.ExecuteNonQuery();
+				_cache.Remove(key);
 			}
 			catch (SQLiteException ex)
 			{
@@ -977,6 +979,7 @@ namespace SQLiteCache
 			try
 			{
 				await cmd.ExecuteNonQueryAsync(cancellationToken);
+				_cache.Remove(key);
 			}
 			catch (SQLiteException ex)
 			{
