@@ -57,7 +57,7 @@ namespace Tests.SqlWeb
             connection.Close();
             Assert.Equal(ConnectionState.Closed, connection.State);
 
-            Assert.ThrowsAny<Exception>(() => new SqlWebConnection($"Database={Database}").Open());
+            Assert.Throws<ArgumentException>(() => new SqlWebConnection($"Database={Database}").Open());
         }
 
         [Fact]
