@@ -1,7 +1,12 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Reflection;
 using LocationSpecies.Domain;
+using NHibernate.Cfg;
+using NHibernate.Dialect;
+using NHibernate.Driver;
+using NHibernate.Tool.hbm2ddl;
 using Xunit;
 
 namespace Tests.Domain
@@ -42,6 +47,42 @@ namespace Tests.Domain
             var transient = new Species();
             Assert.Equal(transient, transient);
             Assert.Throws<InvalidOperationException>(() => new WireConflict { Id = 1 }.GetHashCode());
+        }
+
+        [Fact]
+        public void EntityLoadedAsProxySubclassEqualsItsPersistentClass()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DomainTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var configuration = new Configuration();
+            configuration.DataBaseIntegration(db =>
+            {
+                db.Dialect<SQLiteDialect>();
+                db.Driver<SQLite20Driver>();
+                db.ConnectionString = "Data Source=" + Path.Combine(folder, "domain.db");
+            });
+            // A lazy property makes NHibernate load the entity as a runtime subclass of Language.
+            configuration.AddXmlString(@"<hibernate-mapping xmlns='urn:nhibernate-mapping-2.2' assembly='LocationSpecies.Domain' namespace='LocationSpecies.Domain'>
+  <class name='Language' table='Languages'><id name='Id'><generator class='native' /></id><property name='Name' lazy='true' /></class>
+</hibernate-mapping>");
+            new SchemaExport(configuration).Create(false, true);
+            using (var factory = configuration.BuildSessionFactory())
+            {
+                int id;
+                using (var session = factory.OpenSession())
+                {
+                    id = (int)session.Save(new Language { Name = "English" });
+                    session.Flush();
+                }
+                using (var session = factory.OpenSession())
+                {
+                    var loaded = session.Get<Language>(id);
+                    Assert.NotEqual(typeof(Language), loaded.GetType());
+                    Assert.Equal(new Language { Id = id }, loaded);
+                    Assert.Equal(loaded, new Language { Id = id });
+                    Assert.Equal(id * 653, loaded.GetHashCode());
+                }
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using NHibernate.Proxy;
 
 namespace LocationSpecies.Domain
 {
@@ -90,7 +91,7 @@ namespace LocationSpecies.Domain
         /// <returns>The current type of this object, removing NHibernate and Castle.Proxy</returns>
         protected virtual Type GetUnproxiedType()
         {
-            return GetType();
+            return NHibernateProxyHelper.GuessClass(this);
         }
 
         /// <summary>
