@@ -82,6 +82,24 @@ namespace Tests.SQLiteCache
         }
 
         [Fact]
+        public void SessionsOnManyThreadsGetTheirOwnValues()
+        {
+            using (var provider = new SQLiteCacheProvider())
+            {
+                var cache = BuildCache(provider, Properties());
+                Parallel.For(0, 4, thread =>
+                {
+                    for (int i = 0; i < 500; i++)
+                    {
+                        string key = thread + ":" + i;
+                        cache.Put(key, key);
+                        Assert.Equal(key, cache.Get(key));
+                    }
+                });
+            }
+        }
+
+        [Fact]
         public void NewProviderReadsTheSameFileAndDisposedOneRefuses()
         {
             var properties = Properties();

@@ -2,6 +2,7 @@ using NHibernate;
 using NHibernate.Cache;
 using NHibernate.Engine;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -228,7 +229,7 @@ namespace SQLiteCache
 		private SQLiteConnection _db;
 		private IDictionary<string, string> _props;
 		private TimeSpan _expiration;
-		private Dictionary<string, CacheEntry> _cache;
+		private IDictionary<string, CacheEntry> _cache;
 		private bool _disposed = false;
 		private long _regionSize;
 		private int _batchSize;
@@ -255,7 +256,7 @@ namespace SQLiteCache
 				_batchSize = 100;
 
 			_expiration = new TimeSpan(expiration * 10_000_000);
-			_cache = new Dictionary<string, CacheEntry>();
+			_cache = new ConcurrentDictionary<string, CacheEntry>();
 
 			CreateRegionTable();
 		}
@@ -1061,7 +1062,9 @@ namespace SQLiteCache
 		/// <returns></returns>
 		private string GetKey(byte[] key)
 		{
-			var hash = _hash.ComputeHash(key);
+			byte[] hash;
+			lock (_hash)
+				hash = _hash.ComputeHash(key);
 			return BytesToHex(hash);
 		}
 
