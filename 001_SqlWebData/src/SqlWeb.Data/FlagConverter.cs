@@ -57,7 +57,7 @@ namespace SqlWeb.Data
                 foreach (dynamic e in theEnums)
                 {
                     dynamic i = Convert.ChangeType(e, underlying);
-                    if ((sum & i) == i)
+                    if ((sum & i) == i && (i != 0 || sum == 0))
                     {
                         sum -= i;
                         writer.WriteValue(Enum.GetName(t, e));
