@@ -1,15 +1,5 @@
-using System.Data.Common;
-using Newtonsoft.Json.Linq;
-using RestSharp;
-
 namespace SqlWeb.Data
 {
-    internal struct SqlStatus
-    {
-        public int errno;
-        public string error;
-    }
-
     internal struct SqlMeta
     {
         public string native_type;

@@ -1,6 +1,3 @@
-using Newtonsoft.Json;
-using RestSharp;
-using RestSharp.Serializers;
 namespace SqlWeb.Data
 {
     [System.Flags]

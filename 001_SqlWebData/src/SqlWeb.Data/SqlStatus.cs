@@ -1,0 +1,8 @@
+namespace SqlWeb.Data
+{
+    internal struct SqlStatus
+    {
+        public int errno;
+        public string error;
+    }
+}
