@@ -74,7 +74,7 @@ namespace SqlWeb.Data
 
         public override IEnumerator GetEnumerator()
         {
-            return _items.GetEnumerator() as IEnumerator;
+            return _items.GetEnumerator();
         }
 
         protected override DbParameter GetParameter(string parameterName)
@@ -148,7 +148,7 @@ namespace SqlWeb.Data
             {
                 throw new ArgumentException("Arugment must be of type SqlWebParameter", "value");
             }
-            int index = IndexOf((object)p);
+            int index = IndexOf(p);
             _items.Remove(p);
             string name = TrimmedParameterName(p.ParameterName);
             _ciIndexHash.Remove(name);
