@@ -144,7 +144,7 @@ namespace SQLiteCache
 		/// <returns>cache directory path</returns>
 		private static string GetCacheDir(IDictionary<string, string> properties)
 		{
-			var cacheDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
+			var cacheDir = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 			if (properties != null && properties.ContainsKey("SQLiteCacheDir"))
 			{
 				var configCacheDir = properties["SQLiteCacheDir"];
@@ -255,7 +255,7 @@ namespace SQLiteCache
 			if (!_props.ContainsKey("SQLiteCacheBatchSize") || !int.TryParse(_props["SQLiteCacheBatchSize"], out _batchSize))
 				_batchSize = 100;
 
-			_expiration = new TimeSpan(expiration * 10_000_000);
+			_expiration = new TimeSpan(expiration * TimeSpan.TicksPerSecond);
 			_cache = new ConcurrentDictionary<string, CacheEntry>();
 
 			CreateRegionTable();
@@ -349,9 +349,7 @@ namespace SQLiteCache
 		private async Task<object[]> InternalGetAsync(string[] keys, CancellationToken cancellationToken)
 		{
 			var values = new object[keys.Length];
-			var time = DateTime.Now;
-			time = time.Subtract(_expiration);
-			var expiration = time.ToFileTime();
+			var expiration = DateTime.Now.Subtract(_expiration).ToFileTime();
 			var stale_entries = new Dictionary<string, int>();
 
 			for (int i = 0; i < keys.Length; i++)
@@ -420,8 +418,7 @@ namespace SQLiteCache
 					}
 				}
 
-				time = DateTime.Now;
-				var missTimestamp = time.ToFileTime();
+				var missTimestamp = DateTime.Now.ToFileTime();
 				foreach (var key in stale_entries.Keys)
 				{
 					_cache[key] = new CacheEntry(null, missTimestamp);
@@ -436,9 +433,7 @@ namespace SQLiteCache
 		{
 			var values = new object[keys.Length];
 			
-			var time = DateTime.Now;
-			time = time.Subtract(_expiration);
-			var expiration = time.ToFileTime();
+			var expiration = DateTime.Now.Subtract(_expiration).ToFileTime();
 			var stale_entries = new Dictionary<string, int>();
 
 			for (int i = 0; i < keys.Length; i++)
@@ -498,8 +493,7 @@ namespace SQLiteCache
 					}
 				}
 
-				time = DateTime.Now;
-				var missTimestamp = time.ToFileTime();
+				var missTimestamp = DateTime.Now.ToFileTime();
 				foreach (var key in stale_entries.Keys)
 				{
 					_cache[key] = new CacheEntry(null, missTimestamp);
@@ -513,9 +507,7 @@ namespace SQLiteCache
 		{
 			byte[] value = null;
 			
-			var time = DateTime.Now;
-			time = time.Subtract(_expiration);
-			var expiration = time.ToFileTime();
+			var expiration = DateTime.Now.Subtract(_expiration).ToFileTime();
 
 			if (_cache.TryGetValue(key, out var entry) && entry.Expiration >= expiration)
 			{
@@ -537,8 +529,7 @@ namespace SQLiteCache
 						}
 						else
 						{
-							time = DateTime.Now;
-							_cache[key] = new CacheEntry(value, time.ToFileTime());
+							_cache[key] = new CacheEntry(value, DateTime.Now.ToFileTime());
 						}
 					}
 				}
@@ -555,9 +546,7 @@ namespace SQLiteCache
 		{
 			byte[] value = null;
 
-			var time = DateTime.Now;
-			time = time.Subtract(_expiration);
-			var expiration = time.ToFileTime();
+			var expiration = DateTime.Now.Subtract(_expiration).ToFileTime();
 
 			if (_cache.TryGetValue(key, out var entry) && entry.Expiration >= expiration)
 			{
@@ -579,8 +568,7 @@ namespace SQLiteCache
 						}
 						else
 						{
-							time = DateTime.Now;
-							_cache[key] = new CacheEntry(value, time.ToFileTime());
+							_cache[key] = new CacheEntry(value, DateTime.Now.ToFileTime());
 						}
 					}
 				}
@@ -624,7 +612,7 @@ namespace SQLiteCache
 
 		private DbCommand BuildGetCommand(string key, long expiration)
 		{
-			var cmd = (DbCommand)_db.CreateCommand();
+			var cmd = _db.CreateCommand();
 			var query = string.Format("SELECT [value], [timestamp] FROM [{0}] WHERE [key] = @key AND [timestamp] >= @timestamp;", _tableName);
 			var pKey = cmd.CreateParameter();
 			pKey.ParameterName = "@key";
@@ -851,7 +839,7 @@ namespace SQLiteCache
 		/// <returns></returns>
 		private DbCommand BuildPutCommand(string key, CacheEntry entry)
 		{
-			var cmd = (DbCommand)_db.CreateCommand();
+			var cmd = _db.CreateCommand();
 
 			cmd.CommandText = String.Format("INSERT OR REPLACE INTO [{0}] (key, value, timestamp) VALUES (@k, @v, @t)", _tableName);
 
@@ -990,7 +978,7 @@ namespace SQLiteCache
 
 		private DbCommand BuildRemoveCommand(string key)
 		{
-			var cmd = (DbCommand)_db.CreateCommand();
+			var cmd = _db.CreateCommand();
 			var query = string.Format(@"
                 DELETE FROM [{0}]
                 WHERE
