@@ -10,7 +10,7 @@ namespace SqlWeb.Data
 	{
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            dynamic f = default(T);
+            dynamic flags = default(T);
             if (reader.TokenType != JsonToken.Null)
             {
                 if (reader.TokenType == JsonToken.StartArray)
@@ -21,7 +21,7 @@ namespace SqlWeb.Data
                         T t;
                         if (!Enum.TryParse<T>(flag.ToString(), true, out t))
                             throw new ArgumentException($"Unknown flag: {flag}");
-                        f |= t;
+                        flags |= t;
                     }
                 }
                 else
@@ -34,14 +34,14 @@ namespace SqlWeb.Data
                             T t;
                             if (!Enum.TryParse<T>(value.ToString(), true, out t))
                                 throw new ArgumentException($"Unknown flag: {value}");
-                            f = t;
+                            flags = t;
                             break;
                         default:
                             throw new JsonReaderException($"Unable to convert {reader.TokenType.ToString()} to {typeof(T).ToString()}");
                     }
                 }
             }
-            return f;
+            return flags;
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
@@ -56,10 +56,10 @@ namespace SqlWeb.Data
                 writer.WriteStartArray();
                 foreach (dynamic e in theEnums)
                 {
-                    dynamic i = Convert.ChangeType(e, underlying);
-                    if ((sum & i) == i && (i != 0 || sum == 0))
+                    dynamic memberValue = Convert.ChangeType(e, underlying);
+                    if ((sum & memberValue) == memberValue && (memberValue != 0 || sum == 0))
                     {
-                        sum -= i;
+                        sum -= memberValue;
                         writer.WriteValue(Enum.GetName(t, e));
                     }
                 }
