@@ -149,10 +149,12 @@ namespace SqlWeb.Data
                 throw new ArgumentException("Arugment must be of type SqlWebParameter", "value");
             }
             int index = IndexOf(p);
+            if (index < 0) return;
             _items.Remove(p);
             string name = TrimmedParameterName(p.ParameterName);
             _ciIndexHash.Remove(name);
             UpdateHashes(index, false);
+            p.Collection = null;
         }
 
         public override void RemoveAt(string parameterName)
@@ -190,10 +192,17 @@ namespace SqlWeb.Data
             // Remove Hash
             var oldName = TrimmedParameterName(oldItem.ParameterName);
             var newName = TrimmedParameterName(p.ParameterName);
+            int newIndex = IndexOf(p.ParameterName);
+            if (newIndex >= 0 && newIndex != index)
+            {
+                throw new ArgumentException("Parameter with name provided has already been defined.", p.ParameterName);
+            }
             _ciIndexHash.Remove(oldName);
 
             // Replace Item
             _items[index] = p;
+            oldItem.Collection = null;
+            p.Collection = this;
 
             // Add new hash
             _ciIndexHash.Add(newName, index);
@@ -285,6 +294,11 @@ namespace SqlWeb.Data
         internal void ParameterNameChanged(SqlWebParameter p, string oldName, string newName)
         {
             int index = IndexOf(oldName);
+            int newIndex = IndexOf(newName);
+            if (newIndex >= 0 && newIndex != index)
+            {
+                throw new ArgumentException("Parameter with name provided has already been defined.", newName);
+            }
             _ciIndexHash.Remove(TrimmedParameterName(oldName));
             _ciIndexHash.Add(TrimmedParameterName(newName), index);
         }

@@ -43,6 +43,7 @@ namespace Tests.SqlWeb
             Assert.Equal(new[] { 0, 1, 2, 3 }, new[] { parameters.IndexOf("a"), parameters.IndexOf("x"), parameters.IndexOf("b"), parameters.IndexOf("c") });
 
             parameters.Remove(a);
+            parameters.Remove(a);
             Assert.Equal(new[] { -1, 0, 1, 2 }, new[] { parameters.IndexOf("a"), parameters.IndexOf("x"), parameters.IndexOf("b"), parameters.IndexOf("c") });
             Assert.Same(c, parameters["c"]);
 
@@ -67,6 +68,36 @@ namespace Tests.SqlWeb
                 Assert.Same(p, parameters[name]);
             }
             Assert.Throws<ArgumentException>(() => parameters["missing"]);
+
+            var other = new SqlWebParameter("other", 2);
+            parameters.Add(other);
+            Assert.Throws<ArgumentException>(() => other.ParameterName = "new");
+            Assert.Equal("other", other.ParameterName);
+            Assert.Same(other, parameters["other"]);
+
+            parameters.Remove(p);
+            p.ParameterName = "gone";
+            parameters.Add(new SqlWebParameter("gone", 3));
+            Assert.Equal(1, parameters.IndexOf("gone"));
+        }
+
+        [Fact]
+        public void ReplacingAParameterMovesItsNameAndKeepsNamesUnique()
+        {
+            var parameters = NewCollection();
+            var a = new SqlWebParameter("a", 1);
+            var c = new SqlWebParameter("c", 3);
+            parameters.Add(a);
+            parameters.Add(new SqlWebParameter("b", 2));
+            parameters["a"] = c;
+            c.ParameterName = "d";
+            a.ParameterName = "e";
+            parameters.Add(new SqlWebParameter("e", 5));
+            Assert.Equal(new[] { 0, -1, -1, 2 }, new[] { parameters.IndexOf("d"), parameters.IndexOf("c"), parameters.IndexOf("a"), parameters.IndexOf("e") });
+
+            Assert.Throws<ArgumentException>(() => parameters[0] = new SqlWebParameter("b", 4));
+            Assert.Same(c, parameters["d"]);
+            Assert.Same(c, parameters[0]);
         }
 
         [Fact]
