@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using NHibernate.Cache;
@@ -30,12 +32,26 @@ namespace Tests.SQLiteCache
             return (CacheBase)provider.BuildCache("region", properties);
         }
 
+        [DllImport("libc")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static int OpenFilesUnder(string dir)
+        {
+            var buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int length = readlink(fd, buffer, buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length).StartsWith(dir);
+            });
+        }
+
         [Fact]
         public void PutGetRemoveAndClear()
         {
+            var properties = Properties();
             using (var provider = new SQLiteCacheProvider())
             {
-                var cache = BuildCache(provider, Properties());
+                var cache = BuildCache(provider, properties);
                 cache.Put("k1", "v1");
                 cache.Put("k2", "v2");
                 Assert.Equal("v1", cache.Get("k1"));
@@ -46,7 +62,10 @@ namespace Tests.SQLiteCache
 
                 cache.Clear();
                 Assert.Null(cache.Get("k2"));
+                cache.PutMany(new object[] { "k3" }, new object[] { "v3" });
+                Assert.Equal(new object[] { "v3", null }, cache.GetMany(new object[] { "k3", "k4" }));
             }
+            Assert.Equal(0, OpenFilesUnder(properties["SQLiteCacheDir"]));
         }
 
         [Fact]
@@ -66,9 +85,10 @@ namespace Tests.SQLiteCache
         [Fact]
         public async Task AsyncVariants()
         {
+            var properties = Properties();
             using (var provider = new SQLiteCacheProvider())
             {
-                var cache = BuildCache(provider, Properties());
+                var cache = BuildCache(provider, properties);
                 await cache.PutManyAsync(Keys, Values, CancellationToken.None);
                 await cache.PutAsync("flush", "empties the in-memory map", CancellationToken.None);
 
@@ -79,6 +99,7 @@ namespace Tests.SQLiteCache
                 Assert.Null(await cache.GetAsync("k0", CancellationToken.None));
                 Assert.Equal("v1", await cache.GetAsync("k1", CancellationToken.None));
             }
+            Assert.Equal(0, OpenFilesUnder(properties["SQLiteCacheDir"]));
         }
 
         [Fact]
@@ -111,6 +132,27 @@ namespace Tests.SQLiteCache
             using (var second = new SQLiteCacheProvider())
             {
                 Assert.Equal("v", BuildCache(second, properties).Get("k"));
+            }
+        }
+
+        [Fact]
+        public async Task AnExpiredEntryInMemoryIsReadAgainFromTheFile()
+        {
+            var properties = Properties();
+            properties["cache.default_expiration"] = "1";
+            using (var reader = new SQLiteCacheProvider())
+            using (var writer = new SQLiteCacheProvider())
+            {
+                var cache = BuildCache(reader, properties);
+                Assert.Null(cache.Get("k1"));
+                Assert.Null(await cache.GetAsync("k2", CancellationToken.None));
+
+                Thread.Sleep(600);
+                BuildCache(writer, properties).PutMany(new object[] { "k1", "k2" }, new object[] { "v1", "v2" });
+                Thread.Sleep(600);
+
+                Assert.Equal("v1", cache.Get("k1"));
+                Assert.Equal("v2", await cache.GetAsync("k2", CancellationToken.None));
             }
         }
 

@@ -266,7 +266,7 @@ namespace SQLiteCache
 		/// </summary>
 		public override void Clear()
 		{
-			var cmd = _db.CreateCommand();
+			using var cmd = _db.CreateCommand();
 			cmd.CommandText = String.Format(@"
                 DELETE FROM [{0}];
             ", _tableName);
@@ -392,7 +392,7 @@ namespace SQLiteCache
 					{
 						batch.Add(stale_keys[i++]);
 					}
-					var cmd = BuildGetCommand(batch, expiration);
+					using var cmd = BuildGetCommand(batch, expiration);
 
 					try
 					{
@@ -467,7 +467,7 @@ namespace SQLiteCache
 					{
 						batch.Add(stale_keys[i++]);
 					}
-					var cmd = BuildGetCommand(batch, expiration);
+					using var cmd = BuildGetCommand(batch, expiration);
 
 					try
 					{
@@ -513,9 +513,9 @@ namespace SQLiteCache
 			{
 				value = entry.Value;
 			}
-			else if (entry == null)
+			else
 			{
-				var cmd = BuildGetCommand(key, expiration);
+				using var cmd = BuildGetCommand(key, expiration);
 
 				try
 				{
@@ -552,9 +552,9 @@ namespace SQLiteCache
 			{
 				value = entry.Value;
 			}
-			else if (entry == null)
+			else
 			{
-				var cmd = BuildGetCommand(key, expiration);
+				using var cmd = BuildGetCommand(key, expiration);
 
 				try
 				{
@@ -667,7 +667,7 @@ namespace SQLiteCache
 
 			_cache[k] = entry;
 
-			var cmd = BuildPutCommand(k, entry);
+			using var cmd = BuildPutCommand(k, entry);
 
 			try
 			{
@@ -733,7 +733,7 @@ namespace SQLiteCache
 
 			_cache[k] = entry;
 
-			var cmd = BuildPutCommand(k, entry);
+			using var cmd = BuildPutCommand(k, entry);
 				
 			try
 			{
@@ -773,7 +773,7 @@ namespace SQLiteCache
 					entries[hashedKey] = entry;
 				}
 
-				var cmd = BuildPutCommand(entries);
+				using var cmd = BuildPutCommand(entries);
 
 				try
 				{
@@ -818,7 +818,7 @@ namespace SQLiteCache
 					cancellationToken.ThrowIfCancellationRequested();
 				}
 
-				var cmd = BuildPutCommand(entries);
+				using var cmd = BuildPutCommand(entries);
 
 				try
 				{
@@ -950,7 +950,7 @@ namespace SQLiteCache
 
 		private void InternalRemove(string key)
 		{
-			var cmd = BuildRemoveCommand(key);
+			using var cmd = BuildRemoveCommand(key);
 			try
 			{
 				cmd.ExecuteNonQuery();
@@ -964,7 +964,7 @@ namespace SQLiteCache
 
 		private async Task InternalRemoveAsync(string key, CancellationToken cancellationToken)
 		{
-			var cmd = BuildRemoveCommand(key);
+			using var cmd = BuildRemoveCommand(key);
 			try
 			{
 				await cmd.ExecuteNonQueryAsync(cancellationToken);
@@ -1013,7 +1013,7 @@ namespace SQLiteCache
 		/// </summary>
 		private void CreateRegionTable()
 		{
-			var cmd = _db.CreateCommand();
+			using var cmd = _db.CreateCommand();
 			var query = string.Format(@"
                 CREATE TABLE IF NOT EXISTS [{0}] (
                     [key] TEXT,
