@@ -192,11 +192,7 @@ namespace SqlWeb.Data
             // Remove Hash
             var oldName = TrimmedParameterName(oldItem.ParameterName);
             var newName = TrimmedParameterName(p.ParameterName);
-            int newIndex = IndexOf(p.ParameterName);
-            if (newIndex >= 0 && newIndex != index)
-            {
-                throw new ArgumentException("Parameter with name provided has already been defined.", p.ParameterName);
-            }
+            CheckNameFree(p.ParameterName, index);
             _ciIndexHash.Remove(oldName);
 
             // Replace Item
@@ -294,13 +290,18 @@ namespace SqlWeb.Data
         internal void ParameterNameChanged(SqlWebParameter p, string oldName, string newName)
         {
             int index = IndexOf(oldName);
-            int newIndex = IndexOf(newName);
-            if (newIndex >= 0 && newIndex != index)
-            {
-                throw new ArgumentException("Parameter with name provided has already been defined.", newName);
-            }
+            CheckNameFree(newName, index);
             _ciIndexHash.Remove(TrimmedParameterName(oldName));
             _ciIndexHash.Add(TrimmedParameterName(newName), index);
+        }
+
+        private void CheckNameFree(string parameterName, int index)
+        {
+            int found = IndexOf(parameterName);
+            if (found >= 0 && found != index)
+            {
+                throw new ArgumentException("Parameter with name provided has already been defined.", parameterName);
+            }
         }
     }
 }
